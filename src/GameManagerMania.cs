@@ -178,7 +178,7 @@ public class GameManagerMania : MonoBehaviour
 					if (score >= 30 && score < 35){					//3点
 
 					// Bands are 5 points wide: 30-34 adds 3, 35-39 adds 6, and so on up to 55-59
-					// adding 18. Above 60 adds 35, and below 30 adds nothing. LvUp5 and Stay5 show
+					// adding 18. 60 and above adds 35, and below 30 adds nothing. LvUp5 and Stay5 show
 					// the same amounts.
 					tpoint = PlayerPrefs.GetInt("tpt");
 					tpoint = tpoint + 3;
@@ -220,7 +220,7 @@ public class GameManagerMania : MonoBehaviour
 					PlayerPrefs.SetInt("tpt",tpoint);
 					}
 
-					else if (score > 60){			//35点
+					else if (score >= 60){			//35点
 
 					tpoint = PlayerPrefs.GetInt("tpt");
 					tpoint = tpoint + 35;

@@ -21,7 +21,7 @@ public class LvUp3 : MonoBehaviour
 
 					if (score < 38)	{				//38点//
 					// Below 38 shows +0, 38-39 shows +1, then +1 more per 5 points up to +5 for
-					// 55-59. Above 60 shows +10. This only sets labels and never changes "tpt".
+					// 55-59. 60 and above shows +10. This only sets labels and never changes "tpt".
 					Tplus.text = "TP +0";
 					}						
 											
@@ -50,7 +50,7 @@ public class LvUp3 : MonoBehaviour
 					Tplus.text = "TP +5";
 					}
 
-					else if (score > 60){			//60点超え//
+					else if (score >= 60){			//60点以上//
 
 					Tplus.text = "TP +10";
 					}	

@@ -23,7 +23,7 @@ public class LvUp4 : MonoBehaviour
 
 					if (score < 33)	{				//3点//
 					// Below 33 shows +0, 33-34 shows +1, 35-39 shows +2, then +2 more per 5 points
-					// up to +10 for 55-59. Above 60 shows +20. Label only.
+					// up to +10 for 55-59. 60 and above shows +20. Label only.
 					Tplus.text = "TP +0";
 					}
 					
@@ -57,7 +57,7 @@ public class LvUp4 : MonoBehaviour
 					Tplus.text = "TP +10";
 					}
 
-					else if (score > 60){					//60点以上//
+					else if (score >= 60){					//60点以上//
 
 					Tplus.text = "TP +20";
 					}					

@@ -25,7 +25,7 @@ public class Stay3 : MonoBehaviour
 					//ゲーム終了後結果表示//
 
 					if (score < 38)	{				//3点//
-					// Same bands as LvUp3: +0 below 38, up to +5 for 55-59, +10 above 60.
+					// Same bands as LvUp3: +0 below 38, up to +5 for 55-59, +10 for 60 and above.
 					Tplus.text = "TP +0";
 					}
 
@@ -55,7 +55,7 @@ public class Stay3 : MonoBehaviour
 					Tplus.text = "TP +5";
 					}
 
-					else if (score > 60){			//59点//
+					else if (score >= 60){			//59点//
 
 					Tplus.text = "TP +10";
 					}		

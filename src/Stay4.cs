@@ -24,7 +24,7 @@ public class Stay4 : MonoBehaviour
  					//ゲーム終了後結果表示//
 
 					if (score < 33)	{				//3点//
-					// Same bands as LvUp4: +0 below 33, up to +10 for 55-59, +20 above 60.
+					// Same bands as LvUp4: +0 below 33, up to +10 for 55-59, +20 for 60 and above.
 					Tplus.text = "TP +0";
 					}
 					
@@ -58,7 +58,7 @@ public class Stay4 : MonoBehaviour
 					Tplus.text = "TP +10";
 					}
 
-					else if (score > 60){					//60点以上//
+					else if (score >= 60){					//60点以上//
 
 					Tplus.text = "TP +20";
 					}					

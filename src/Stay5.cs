@@ -59,7 +59,7 @@ public class Stay5 : MonoBehaviour
 					Tplus.text = "TP +18";
 					}
 
-					else if (score > 60){			//35点//
+					else if (score >= 60){			//35点//
 
 					Tplus.text = "TP +35";
 					}			

@@ -1,0 +1,64 @@
+using UnityEngine;
+
+/// <summary>
+/// One cell of the 3x3 grid, named "1" to "9". Its dealt Slot picks its colour, and a press on it
+/// tells GameManager which cell was tapped.
+/// </summary>
+public class cc : MonoBehaviour
+{
+	public int Slot;								//配られた番号
+		public GameManager director;			//番号を読み込む外部要因
+
+	void Update ()
+		{
+
+	if (Input.GetMouseButtonDown (0))
+			{
+		     Vector2 position = (Vector2)Camera.main.ScreenToWorldPoint (Input.mousePosition);
+
+             Ray2D ray = new Ray2D(position, Vector2.zero);
+
+             RaycastHit2D hit = Physics2D.Raycast(ray.origin, ray.direction);
+
+	             if (hit.collider != null)
+	            {
+	            	if (hit.collider.gameObject == gameObject)
+	            	{
+	            	// Runs on press, a frame before GameManager acts on the release.
+	            	director.ClickNum = int.Parse(name);		//クリックしたマスの番号
+	            	}
+	            }
+            }
+		}
+
+		public void reset()
+		{
+
+			// Slots 0 to 2 follow Num0's ColorIndex order. Every other slot is gray.
+					//赤
+			if(Slot == 0)
+			{
+				GetComponent<SpriteRenderer>().color = Color.red;
+				director.RedCheck = int.Parse(name);
+			}
+
+				//緑
+			else if (Slot == 1)
+			{
+				GetComponent<SpriteRenderer>().color = Color.green;
+				director.GreenCheck = int.Parse(name);
+			}
+
+				//青
+			else if (Slot == 2)
+			{
+				GetComponent<SpriteRenderer>().color = Color.blue;
+				director.BlueCheck = int.Parse(name);
+			}
+
+			else
+			{
+				GetComponent<SpriteRenderer>().color = Color.gray;
+			}
+		}
+}
