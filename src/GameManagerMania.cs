@@ -136,7 +136,7 @@ public class GameManagerMania : MonoBehaviour
 	    if (Input.GetMouseButtonUp(0))
 	    {
 	    // タップした位置(スクリーン座標)から、(ワールド座標)に変換する       
-	    Vector2 position = (Vector2)Camera.main.ScreenToWorldPoint (Input.mousePosition);
+	    Vector2 position = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 	    //変換した座標を顔の座標に指定する     
 	    Ray2D ray = new Ray2D(position, Vector2.zero);
 

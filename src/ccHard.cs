@@ -14,7 +14,7 @@ public class ccHard : MonoBehaviour
 
 	if (Input.GetMouseButtonDown (0))
 			{
-		     Vector2 position = (Vector2)Camera.main.ScreenToWorldPoint (Input.mousePosition);
+		     Vector2 position = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 
              Ray2D ray = new Ray2D(position, Vector2.zero);
 
